@@ -196,9 +196,8 @@ namespace WindowsFormsApplication2
                                 sw.Write(dop);
                                 sw.Close();
 
-                                //удаляем папку с аккаунтом и создаём такую же, но уже с новыми данными
-                                Directory.Delete(editor_form.temp, true);
-                                Directory.CreateDirectory("Accounts\\" + login);
+                                //переносим папку с аккаунтом под новый логин вместе с новыми данными
+                                Directory.Move(editor_form.temp, "Accounts\\" + login);
                                 File.Delete("temp.tmp");
 
                                 FileStream fs_r = new FileStream("refresh", FileMode.Create);
@@ -235,9 +234,8 @@ namespace WindowsFormsApplication2
                                 sw.Write(word_key);
                                 sw.Close();
 
-                                //удаляем папку с аккаунтом и создаём такую же, но уже с новыми данными
-                                Directory.Delete(editor_form.temp, true);
-                                Directory.CreateDirectory("Accounts\\" + login);
+                                //переносим папку с аккаунтом под новый логин вместе с новыми данными
+                                Directory.Move(editor_form.temp, "Accounts\\" + login);
                                 File.Delete("temp.tmp");
 
                                 FileStream fs_r = new FileStream("refresh", FileMode.Create);
@@ -373,9 +371,8 @@ namespace WindowsFormsApplication2
                                                     sw.Write(dop);
                                                     sw.Close();
 
-                                                    //удаляем папку с аккаунтом и создаём такую же, но уже с новыми данными
-                                                    Directory.Delete(editor_form.temp, true);
-                                                    Directory.CreateDirectory("Accounts\\" + login);
+                                                    //переносим папку с аккаунтом под новый логин вместе с новыми данными
+                                                    Directory.Move(editor_form.temp, "Accounts\\" + login);
                                                     File.Delete("temp.tmp");
 
                                                     FileStream fs_r = new FileStream("refresh", FileMode.Create);
@@ -412,9 +409,8 @@ namespace WindowsFormsApplication2
                                                     sw.Write(word_key);
                                                     sw.Close();
 
-                                                    //удаляем папку с аккаунтом и создаём такую же, но уже с новыми данными
-                                                    Directory.Delete(editor_form.temp, true);
-                                                    Directory.CreateDirectory("Accounts\\" + login);
+                                                    //переносим папку с аккаунтом под новый логин вместе с новыми данными
+                                                    Directory.Move(editor_form.temp, "Accounts\\" + login);
                                                     File.Delete("temp.tmp");
 
                                                     FileStream fs_r = new FileStream("refresh", FileMode.Create);
@@ -435,7 +431,7 @@ namespace WindowsFormsApplication2
                                             catch
                                             {
                                                 MessageBox.Show("Не удалось отредактировать объект! Возможно, вы пытались использовать неподдерживаемые символы, например кавычки.", "Ошибка!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                                try
+                                                if (home_form.checks == "true") try
                                                 {
                                                     var fromAddress = "reports@mailer.example"; //почта от
                                                     var password_mail = "<SMTP_PASSWORD>"; //пароль от почты

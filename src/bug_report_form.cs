@@ -45,6 +45,7 @@ namespace WindowsFormsApplication2
         private void bug_report_form_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing this form by any route exits the application.
+            if (e.CloseReason == CloseReason.ApplicationExitCall) return; // Mono: Application.Exit() fires FormClosing again
             Application.Exit();
         }
 

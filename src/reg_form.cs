@@ -268,6 +268,7 @@ namespace WindowsFormsApplication2
 
         private void reg_form_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason == CloseReason.ApplicationExitCall) return; // Mono: Application.Exit() fires FormClosing again
             Application.Exit();
         }
 

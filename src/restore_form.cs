@@ -51,6 +51,7 @@ namespace WindowsFormsApplication2
 
         private void restore_form_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason == CloseReason.ApplicationExitCall) return; // Mono: Application.Exit() fires FormClosing again
             Application.Exit();
         }
 
