@@ -13,5 +13,7 @@ if [ ! -f stubs/build/smtp.mail.ru.crt ]; then
   openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -keyout stubs/build/smtp.key -out stubs/build/smtp.mail.ru.crt \
     -subj "/CN=smtp.mail.ru" -addext "subjectAltName=DNS:smtp.mail.ru" 2> /dev/null
 fi
+# twice: the second run drops from Mono's legacy store an older certificate of the same name (another clone's)
+cert-sync --user stubs/build/smtp.mail.ru.crt > /dev/null
 cert-sync --user stubs/build/smtp.mail.ru.crt > /dev/null
 grep -q " smtp.mail.ru" /etc/hosts || echo "127.0.0.1 smtp.mail.ru" >> /etc/hosts

@@ -69,11 +69,6 @@ namespace WindowsFormsApplication2.Tests
             Assert.IsType<NotSupportedException>(e.InnerException);
         }
 
-        protected static string[] Lines(string path)
-        {
-            return File.ReadAllLines(path);
-        }
-
         protected string[] Mail()
         {
             return Directory.GetFiles(mail_dir).Except(old_mail).OrderBy(f => f).Select(File.ReadAllText).ToArray();

@@ -46,9 +46,9 @@ namespace WindowsFormsApplication2.Tests
 
             Assert.False(Directory.Exists("Accounts\\bob"));
             string[] expected = { "fresh", "other", "owner", "admin" };
-            Assert.Equal(expected.Take(administration ? 4 : 3), Lines("Accounts\\alice\\alice.data"));
-            Assert.Equal("chair", Lines("Accounts\\alice\\Objects\\chair.data")[0]);
-            Assert.Single(Lines("Accounts\\alice\\log.data"));
+            Assert.Equal(expected.Take(administration ? 4 : 3), File.ReadAllLines("Accounts\\alice\\alice.data"));
+            Assert.Equal("chair", File.ReadAllLines("Accounts\\alice\\Objects\\chair.data")[0]);
+            Assert.Single(File.ReadAllLines("Accounts\\alice\\log.data"));
 
             Click(workspace, "timer1_Tick");
             Click(editor, "timer1_Tick");
@@ -72,8 +72,8 @@ namespace WindowsFormsApplication2.Tests
             Edit(OpenEditor(workspace, "secret"), "carol", "fresh", "other");
 
             Assert.Equal(new[] { "Предупреждение!", "Предупреждение" }, boxes);
-            Assert.Equal(new[] { "secret", "word", "owner" }, Lines("Accounts\\bob\\bob.data"));
-            Assert.Equal(new[] { "pass", "word", "owner" }, Lines("Accounts\\carol\\carol.data"));
+            Assert.Equal(new[] { "secret", "word", "owner" }, File.ReadAllLines("Accounts\\bob\\bob.data"));
+            Assert.Equal(new[] { "pass", "word", "owner" }, File.ReadAllLines("Accounts\\carol\\carol.data"));
         }
     }
 }

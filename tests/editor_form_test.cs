@@ -34,18 +34,18 @@ namespace WindowsFormsApplication2.Tests
         {
             Form f = Add("button1_Click", "chair", "", "4", "");
             Assert.IsType<add_form>(f);
-            string[] record = Lines("Accounts\\bob\\Objects\\chair.data");
+            string[] record = File.ReadAllLines("Accounts\\bob\\Objects\\chair.data");
             Assert.Equal(new[] { "chair", "4", "-", "-" }, record.Take(4));
             Assert.Equal(new[] { "НАИМЕНОВАНИЕ", "ID/ШТРИХ-КОД", "КОЛИЧЕСТВО", "ПРИМЕЧАНИЕ" }, record.Skip(5));
-            string log = Assert.Single(Lines("Accounts\\bob\\log.data"));
+            string log = Assert.Single(File.ReadAllLines("Accounts\\bob\\log.data"));
             Assert.StartsWith("Создан объект [Accounts\\bob\\Objects\\chair.data] С содержимым: [chair, 4, , ]", log);
             Assert.Empty(boxes);
 
             Add("button1_Click", "chair", "77", "9", "new");
 
             Assert.Equal(new[] { "Предупреждение!" }, boxes);
-            Assert.Equal(record, Lines("Accounts\\bob\\Objects\\chair.data"));
-            Assert.Single(Lines("Accounts\\bob\\log.data"));
+            Assert.Equal(record, File.ReadAllLines("Accounts\\bob\\Objects\\chair.data"));
+            Assert.Single(File.ReadAllLines("Accounts\\bob\\log.data"));
         }
 
         [Fact]
@@ -53,13 +53,13 @@ namespace WindowsFormsApplication2.Tests
         {
             Form f = Add("button2_Click", "Ivan", "7", "", "boss");
             Assert.IsType<add_person>(f);
-            Assert.Equal(new[] { "Ivan", "7", "boss", "-" }, Lines("Accounts\\bob\\Person\\Objects\\Ivan.data").Take(4));
-            Assert.StartsWith("Создан объект [Accounts\\bob\\Person\\Objects\\Ivan.data]", Assert.Single(Lines("Accounts\\bob\\log.data")));
+            Assert.Equal(new[] { "Ivan", "7", "boss", "-" }, File.ReadAllLines("Accounts\\bob\\Person\\Objects\\Ivan.data").Take(4));
+            Assert.StartsWith("Создан объект [Accounts\\bob\\Person\\Objects\\Ivan.data]", Assert.Single(File.ReadAllLines("Accounts\\bob\\log.data")));
 
             Add("button2_Click", "Ivan", "", "", "");
 
             Assert.Equal(new[] { "Предупреждение!" }, boxes);
-            Assert.Equal("7", Lines("Accounts\\bob\\Person\\Objects\\Ivan.data")[1]);
+            Assert.Equal("7", File.ReadAllLines("Accounts\\bob\\Person\\Objects\\Ivan.data")[1]);
         }
 
         [Fact]

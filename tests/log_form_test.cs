@@ -1,3 +1,4 @@
+using System.IO;
 using Xunit;
 
 namespace WindowsFormsApplication2.Tests
@@ -60,7 +61,7 @@ namespace WindowsFormsApplication2.Tests
 
             Click(restore, "button1_Click");
 
-            Assert.Equal(new[] { "fresh", "word", "owner", "admin" }, Lines("Accounts\\bob\\bob.data"));
+            Assert.Equal(new[] { "fresh", "word", "owner", "admin" }, File.ReadAllLines("Accounts\\bob\\bob.data"));
             Assert.NotNull(LogIn("bob", "fresh"));
         }
     }

@@ -33,7 +33,7 @@ namespace WindowsFormsApplication2.Tests
             Assert.Contains("Отчёт от: user@example.org | " + message, mail[0]);
             Assert.Contains("RCPT TO: <user@example.org>", mail[1]);
             Assert.Contains("Спасибо за ваш отчёт!", mail[1]);
-            Assert.Equal(new[] { "+", DateTime.Now.ToString("dd.MM.yyyy") }, new[] { Lines("bug_message_counter.data")[0], Lines("bug_message_counter.data")[1].Substring(0, 10) });
+            Assert.Equal(new[] { "+", DateTime.Now.ToString("dd.MM.yyyy") }, new[] { File.ReadAllLines("bug_message_counter.data")[0], File.ReadAllLines("bug_message_counter.data")[1].Substring(0, 10) });
         }
 
         [Theory]

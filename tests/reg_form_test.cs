@@ -10,7 +10,7 @@ namespace WindowsFormsApplication2.Tests
         {
             Register("bob", "secret", "word", "owner");
 
-            Assert.Equal(new[] { "secret", "word", "owner" }, Lines("Accounts\\bob\\bob.data"));
+            Assert.Equal(new[] { "secret", "word", "owner" }, File.ReadAllLines("Accounts\\bob\\bob.data"));
         }
 
         [Theory]
@@ -32,7 +32,7 @@ namespace WindowsFormsApplication2.Tests
 
             Assert.Equal(new[] { "Предупреждение!" }, boxes);
             Assert.Equal(new[] { "Accounts/bob" }, Directory.GetDirectories("Accounts"));
-            Assert.Equal(new[] { "secret", "word", "owner" }, Lines("Accounts\\bob\\bob.data"));
+            Assert.Equal(new[] { "secret", "word", "owner" }, File.ReadAllLines("Accounts\\bob\\bob.data"));
         }
 
         [Fact]
@@ -48,8 +48,8 @@ namespace WindowsFormsApplication2.Tests
             Set(f, "pass_box", "admin");
             ClickUntilRestart(f, "button1_Click");
 
-            Assert.Equal(new[] { "secret", "word", "owner", "admin" }, Lines("Accounts\\bob\\bob.data"));
-            Assert.Equal(new[] { "owner" }, Lines("Accounts\\bob\\account_setting.data"));
+            Assert.Equal(new[] { "secret", "word", "owner", "admin" }, File.ReadAllLines("Accounts\\bob\\bob.data"));
+            Assert.Equal(new[] { "owner" }, File.ReadAllLines("Accounts\\bob\\account_setting.data"));
             Assert.Equal("Успешно!", boxes[1]);
         }
     }
