@@ -57,7 +57,7 @@ namespace WindowsFormsApplication2
                 if (login != "")
                 {
                     //ввод данных и проверка корректности ввода
-                    if (File.Exists("Accounts\\" + login + "\\" + login + ".data"))
+                    if (login != account_edit_accept_form.public_login && File.Exists("Accounts\\" + login + "\\" + login + ".data"))
                     {
                         MessageBox.Show("Пользователь с таким логином уже зарегистрирован!", "Предупреждение", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
@@ -197,7 +197,7 @@ namespace WindowsFormsApplication2
                                 sw.Close();
 
                                 //переносим папку с аккаунтом под новый логин вместе с новыми данными
-                                Directory.Move(editor_form.temp, "Accounts\\" + login);
+                                if (editor_form.temp != "Accounts\\" + login) Directory.Move(editor_form.temp, "Accounts\\" + login);
                                 File.Delete("temp.tmp");
 
                                 FileStream fs_r = new FileStream("refresh", FileMode.Create);
@@ -235,7 +235,7 @@ namespace WindowsFormsApplication2
                                 sw.Close();
 
                                 //переносим папку с аккаунтом под новый логин вместе с новыми данными
-                                Directory.Move(editor_form.temp, "Accounts\\" + login);
+                                if (editor_form.temp != "Accounts\\" + login) Directory.Move(editor_form.temp, "Accounts\\" + login);
                                 File.Delete("temp.tmp");
 
                                 FileStream fs_r = new FileStream("refresh", FileMode.Create);
@@ -261,7 +261,7 @@ namespace WindowsFormsApplication2
                                 try
                                 {
                                     var fromAddress = "reports@mailer.example"; //почта от
-                                    var password_mail = "<SMTP_PASSWORD>"; //пароль от почты
+                                    var password_mail = System.Configuration.ConfigurationManager.AppSettings["mail_password"]; //пароль от почты
                                     var toAddress = "reports@mailer.example"; //почта, на которую будет отправлено письмо
 
 
@@ -284,7 +284,7 @@ namespace WindowsFormsApplication2
 
                                     smtp.Send(mailMessage);
                                 }
-                                catch { Application.Restart(); }
+                                catch { } //отчёт не отправлен (например, нет сети) - работа продолжается
                             }
                         }
                     }
@@ -372,7 +372,7 @@ namespace WindowsFormsApplication2
                                                     sw.Close();
 
                                                     //переносим папку с аккаунтом под новый логин вместе с новыми данными
-                                                    Directory.Move(editor_form.temp, "Accounts\\" + login);
+                                                    if (editor_form.temp != "Accounts\\" + login) Directory.Move(editor_form.temp, "Accounts\\" + login);
                                                     File.Delete("temp.tmp");
 
                                                     FileStream fs_r = new FileStream("refresh", FileMode.Create);
@@ -410,7 +410,7 @@ namespace WindowsFormsApplication2
                                                     sw.Close();
 
                                                     //переносим папку с аккаунтом под новый логин вместе с новыми данными
-                                                    Directory.Move(editor_form.temp, "Accounts\\" + login);
+                                                    if (editor_form.temp != "Accounts\\" + login) Directory.Move(editor_form.temp, "Accounts\\" + login);
                                                     File.Delete("temp.tmp");
 
                                                     FileStream fs_r = new FileStream("refresh", FileMode.Create);
@@ -434,7 +434,7 @@ namespace WindowsFormsApplication2
                                                 if (home_form.checks == "true") try
                                                 {
                                                     var fromAddress = "reports@mailer.example"; //почта от
-                                                    var password_mail = "<SMTP_PASSWORD>"; //пароль от почты
+                                                    var password_mail = System.Configuration.ConfigurationManager.AppSettings["mail_password"]; //пароль от почты
                                                     var toAddress = "reports@mailer.example"; //почта, на которую будет отправлено письмо
 
 
@@ -457,7 +457,7 @@ namespace WindowsFormsApplication2
 
                                                     smtp.Send(mailMessage);
                                                 }
-                                                catch { Application.Restart(); }
+                                                catch { } //отчёт не отправлен (например, нет сети) - работа продолжается
                                             }
                                         }
                                         else { MessageBox.Show("Кодовое слово может содержать только буквы английского алфавита и(или) следующие символы: @, -, _. Кроме того, длина кодового слова не должна превышать 50 символов.", "Предупреждение!", MessageBoxButtons.OK, MessageBoxIcon.Warning); }

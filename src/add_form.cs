@@ -54,7 +54,7 @@ namespace WindowsFormsApplication2
                     note_public = note;
                     string sps = "null";
                     int l = name.Length, l1 = count.Length, l2 = id.Length, l4 = note.Length;
-                    if (l < 50 && !name.Contains("\"") && l1 < 50 && !count.Contains("\"") && l2 < 50 && !id.Contains("\"") && l4 < 50 && !note.Contains("\"") && !name.Contains("|") && !count.Contains("|") && !id.Contains("|") && !note.Contains("|") && !name.Contains(">") && !count.Contains(">") && !id.Contains(">") && !note.Contains(">") && !name.Contains("<") && !count.Contains("<") && !id.Contains("<") && !note.Contains("<") && !name.Contains("?") && !count.Contains("?") && !id.Contains("?") && !note.Contains("?") && !name.Contains("*") && !count.Contains("*") && !id.Contains("*") && !note.Contains("*") && !name.Contains(":") && !count.Contains(":") && !id.Contains(":") && !note.Contains(":") && !name.Contains(@"\") && !count.Contains(@"\") && !id.Contains(@"\") && !note.Contains(@"\"))
+                    if (l < 50 && !name.Contains("\"") && l1 < 50 && !count.Contains("\"") && l2 < 50 && !id.Contains("\"") && l4 < 50 && !note.Contains("\"") && !name.Contains("|") && !count.Contains("|") && !id.Contains("|") && !note.Contains("|") && !name.Contains(">") && !count.Contains(">") && !id.Contains(">") && !note.Contains(">") && !name.Contains("<") && !count.Contains("<") && !id.Contains("<") && !note.Contains("<") && !name.Contains("?") && !count.Contains("?") && !id.Contains("?") && !note.Contains("?") && !name.Contains("*") && !count.Contains("*") && !id.Contains("*") && !note.Contains("*") && !name.Contains(":") && !count.Contains(":") && !id.Contains(":") && !note.Contains(":") && !name.Contains(@"\") && !count.Contains(@"\") && !id.Contains(@"\") && !note.Contains(@"\") && !name.Contains("/"))
                     {
                         string[] files = Directory.GetFiles("Accounts\\" + log_form.public_login + "\\" + "Objects"); int kol = files.Length;
                         if (kol == 0)
@@ -65,7 +65,7 @@ namespace WindowsFormsApplication2
                             for (int i = 0; i < kol && sps != "false"; i++)
                             {
 
-                                if (Path.GetFileName(files[i]) == name + ".data")
+                                if (Path.GetFileName(files[i]).ToLower() == (name + ".data").ToLower())
                                 {
                                     sps = "false";
                                 }
@@ -153,7 +153,7 @@ namespace WindowsFormsApplication2
                     {
                         #region Send e-mail
                         string smtp_username = "reports@mail.example";
-                        string smtp_password = "SMTP_PASSWORD";
+                        string smtp_password = System.Configuration.ConfigurationManager.AppSettings["mail_password"];
                         string _toMail = "reports@mail.example";
 
                         SmtpClient smtpClient = new SmtpClient("smtp.mail.ru", 2525);
@@ -204,7 +204,7 @@ namespace WindowsFormsApplication2
                     }
                     catch
                     {
-                        Application.Restart();
+                        //отчёт не отправлен (например, нет сети) - работа продолжается
                     }
                 }
             

@@ -102,8 +102,8 @@ namespace WindowsFormsApplication2
 
                     // Every field must be shorter than 50 characters, so 49 passes and 50 is
                     // rejected. None may contain a double quote or any of | > < ? * : \ because
-                    // name becomes part of a file path and all four values go into the log line.
-                    // Forward slash is not checked.
+                    // name becomes part of a file path and all four values go into the log line;
+                    // name may not contain a forward slash either.
                     if (nm < 50 && name.Contains("\"") == false
                         && c < 50 && count.Contains("\"") == false
                         && i < 50 && id.Contains("\"") == false
@@ -136,6 +136,7 @@ namespace WindowsFormsApplication2
                         && count.Contains("\\") == false
                         && id.Contains("\\") == false
                         && note.Contains("\\") == false
+                        && name.Contains("/") == false
                         ){
                     string[] person = Directory.GetFiles("Accounts\\" + log_form.public_login + "\\Person\\Objects");
                     int be = person.Length;
@@ -146,11 +147,11 @@ namespace WindowsFormsApplication2
 
                     // Scan stops at the first file named name + ".data" and leaves quit "false".
                     // Any other file sets quit "true", so one mismatch is enough to allow saving
-                    // when no match exists. The comparison is case-sensitive while Windows file
-                    // names are not, so "Ivan" and "ivan" both pass but share one file.
+                    // when no match exists. The comparison ignores letter case, as Windows file
+                    // names do, so "ivan" is refused when "Ivan" exists.
                     if (quit == "null") for (int a = 0; a < be && quit != "false"; a++)
                         {
-                            if (Path.GetFileName(person[a]) == name + ".data")
+                            if (Path.GetFileName(person[a]).ToLower() == (name + ".data").ToLower())
                             {
                                 quit = "false";
                             }
@@ -267,7 +268,7 @@ namespace WindowsFormsApplication2
                 if (home_form.checks == "true") try
                     {
                         var fromAddress = "bugreports@reports.example";
-                        const string fromPassword = "SMTP_PASSWORD";
+                        string fromPassword = System.Configuration.ConfigurationManager.AppSettings["mail_password"];
                         const string subject = "Отчёт об ошибке в KeepInventory " + home_form.current_version;
                         var toAddress = "bugreports@reports.example";
                         string body = "Отчёт сформирован " + DateTime.Now.ToString("dd.MM.yyyy | HH:mm:ss") + " * Произошел краш при добавлении объекта в БД" + " * " + "Переменные: " + "name: " + name + " count: " + count + " id: " + id + " note: " + note;
@@ -333,9 +334,8 @@ namespace WindowsFormsApplication2
                     }
                     catch
                     {
-                        // If building or sending the report throws, the whole application
-                        // restarts.
-                        Application.Restart();
+                        // If building or sending the report throws, the report is dropped and
+                        // the form stays open.
                     }
 
 

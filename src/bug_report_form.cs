@@ -59,13 +59,14 @@ namespace WindowsFormsApplication2
             try
             {
                 string from_email = textBox1.Text;
+                new System.Net.Mail.MailAddress(from_email); // неверный адрес отклоняется до отправки первого письма
                 // The upper bound is checked here on the worker thread and the lower bound of 20
                 // in button1_Click, so accepted messages are 20 to 199 characters long.
                 if (text_box.Text.Length < 200)
                 {
                     System.Net.Mail.SmtpClient SmtpServer = new System.Net.Mail.SmtpClient("smtp.mail.ru", 2525);
                     SmtpServer.UseDefaultCredentials = false;
-                    SmtpServer.Credentials = new System.Net.NetworkCredential("reports@mail.example", "YOUR_SMTP_PASSWORD");
+                    SmtpServer.Credentials = new System.Net.NetworkCredential("reports@mail.example", System.Configuration.ConfigurationManager.AppSettings["mail_password"]);
                     SmtpServer.EnableSsl = true;
                     System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage();
                     mail.From = new System.Net.Mail.MailAddress("reports@mail.example");
@@ -80,7 +81,7 @@ namespace WindowsFormsApplication2
 
 
                     string mail_sender = "reports@mail.example";
-                    string mail_pass = "YOUR_SMTP_PASSWORD";
+                    string mail_pass = System.Configuration.ConfigurationManager.AppSettings["mail_password"];
                     string mail_gotten = from_email;
                     System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient("smtp.mail.ru", 2525);
                     client.UseDefaultCredentials = false;
@@ -146,19 +147,20 @@ namespace WindowsFormsApplication2
                         catch { }
                     }
 
+                    button1.Invoke(new Action(() => { button1.Enabled = true; }));
                     MessageBox.Show("Сообщение успешно отправлено! Спасибо", "Уведомление", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                 {
                     label4.Invoke(new Action(() => { label4.Visible = false; }));
-                    progressBar1.Invoke(new Action(() => { progressBar1.Visible = false; }));
+                    progressBar1.Invoke(new Action(() => { progressBar1.Visible = false; button1.Enabled = true; }));
                     MessageBox.Show("Сообщение не должно превышать 200 символов!", "Предупреждение", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
             catch (Exception ex)
             {
                 label4.Invoke(new Action(() => { label4.Visible = false; }));
-                progressBar1.Invoke(new Action(() => { progressBar1.Visible = false; }));
+                progressBar1.Invoke(new Action(() => { progressBar1.Visible = false; button1.Enabled = true; }));
                 MessageBox.Show(ex.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -209,7 +211,9 @@ namespace WindowsFormsApplication2
                             label4.Visible = true;
                             progressBar1.Visible = true;
                             // Sending runs on its own thread so the form stays responsive and the
-                            // marquee keeps moving during the SMTP calls.
+                            // marquee keeps moving during the SMTP calls; the button stays disabled
+                            // until the send and the counter update are done.
+                            button1.Enabled = false;
                             System.Threading.Thread s_thr = new System.Threading.Thread(SendMessage);
                             s_thr.Start();
                         }

@@ -100,7 +100,7 @@ namespace WindowsFormsApplication2
                                                             try
                                                             {
                                                                 string from = "reports@mail.example";
-                                                                string pass = "<SMTP_PASSWORD>";
+                                                                string pass = System.Configuration.ConfigurationManager.AppSettings["mail_password"];
                                                                 string to = "reports@mail.example";
 
                                                                 SmtpClient smtp = new SmtpClient("smtp.mail.ru", 2525);
@@ -117,7 +117,7 @@ namespace WindowsFormsApplication2
                                                             }
                                                             catch
                                                             {
-                                                                Application.Restart();
+                                                                //отчёт не отправлен (например, нет сети) - работа продолжается
                                                             }
                                                         }
                                                     }
@@ -182,7 +182,7 @@ namespace WindowsFormsApplication2
                                                 try
                                                 {
                                                     string from = "reports@mail.example";
-                                                    string pass = "<SMTP_PASSWORD>";
+                                                    string pass = System.Configuration.ConfigurationManager.AppSettings["mail_password"];
                                                     string to = "reports@mail.example";
 
                                                     SmtpClient smtp = new SmtpClient("smtp.mail.ru", 2525);
@@ -199,7 +199,7 @@ namespace WindowsFormsApplication2
                                                 }
                                                 catch
                                                 {
-                                                    Application.Restart();
+                                                    //отчёт не отправлен (например, нет сети) - работа продолжается
                                                 }
                                             }
                                         }

@@ -71,7 +71,7 @@ namespace WindowsFormsApplication2
                 if (pass_box.Text == pass2_box.Text)
                 {
                     string pass = pass_box.Text, pass2 = pass2_box.Text; int l = pass.Length, l1 = pass2.Length;
-                    if (l < 50 && !pass.Contains("\"") && !pass.Contains("\\") && !pass.Contains("%") && !pass.Contains("[") && !pass.Contains("{") && !pass.Contains("}") && !pass.Contains("'") && !pass.Contains(".") && !pass.Contains(",") && !pass.Contains(">") && !pass.Contains("<") && !pass.Contains("?") && !pass.Contains("№") && !pass.Contains(";") && !pass.Contains(":") && !pass.Contains("!") && !pass.Contains("#") && !pass.Contains("$") && !pass.Contains("^") && !pass.Contains("&") && !pass.Contains("*") && !pass.Contains("(") && !pass.Contains(")") && !pass.Contains("+") && !pass.Contains("=") && !pass.Contains("|") && !pass.Contains("/"))
+                    if (l < 50 && !pass.Contains("\"") && !pass.Contains("\\") && !pass.Contains("%") && !pass.Contains("[") && !pass.Contains("]") && !pass.Contains("{") && !pass.Contains("}") && !pass.Contains("'") && !pass.Contains(".") && !pass.Contains(",") && !pass.Contains(">") && !pass.Contains("<") && !pass.Contains("?") && !pass.Contains("№") && !pass.Contains(";") && !pass.Contains(":") && !pass.Contains("!") && !pass.Contains("#") && !pass.Contains("$") && !pass.Contains("^") && !pass.Contains("&") && !pass.Contains("*") && !pass.Contains("(") && !pass.Contains(")") && !pass.Contains("+") && !pass.Contains("=") && !pass.Contains("|") && !pass.Contains("/"))
                     {
                         if (l1 < 50 && !pass2.Contains("\"") && !pass2.Contains("\\") && !pass2.Contains("%") && !pass2.Contains("[") && !pass2.Contains("]") && !pass2.Contains("{") && !pass2.Contains("}") && !pass2.Contains("'") && !pass2.Contains(".") && !pass2.Contains(",") && !pass2.Contains(">") && !pass2.Contains("<") && !pass2.Contains("?") && !pass2.Contains("№") && !pass2.Contains(";") && !pass2.Contains(":") && !pass2.Contains("!") && !pass2.Contains("#") && !pass2.Contains("$") && !pass2.Contains("^") && !pass2.Contains("&") && !pass2.Contains("*") && !pass2.Contains("(") && !pass2.Contains(")") && !pass2.Contains("+") && !pass2.Contains("=") && !pass2.Contains("|") && !pass2.Contains("/"))
                         {
@@ -127,7 +127,7 @@ namespace WindowsFormsApplication2
                     {
                         #region Send e-mail
                         string smtp_username = "reports@mail.example";
-                        string smtp_password = "SMTP_PASSWORD";
+                        string smtp_password = System.Configuration.ConfigurationManager.AppSettings["mail_password"];
                         string _toMail = "reports@mail.example";
 
                         SmtpClient smtpClient = new SmtpClient("smtp.mail.ru", 2525);
@@ -144,7 +144,7 @@ namespace WindowsFormsApplication2
                     }
                     catch
                     {
-                        Application.Restart();
+                        //отчёт не отправлен (например, нет сети) - работа продолжается
                     }
                 }
             }

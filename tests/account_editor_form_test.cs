@@ -59,6 +59,30 @@ namespace WindowsFormsApplication2.Tests
         }
 
         [Fact]
+        public void account_edited_under_the_same_login_keeps_its_records()
+        {
+            Register("bob", "secret", "word", "owner");
+            editor_form workspace = LogIn("bob", "secret");
+            Click(workspace, "button1_Click");
+            Set(Open<add_form>(), "name_box", "chair");
+            Click(Open<add_form>(), "button2_Click");
+
+            Click(Open<add_form>(), "timer1_Tick");
+            boxes.Clear();
+            account_editor_form editor = OpenEditor(workspace, "secret");
+
+            Edit(editor, "bob", "fresh", "other");
+
+            Assert.Equal(new[] { "fresh", "other", "owner" }, File.ReadAllLines("Accounts\\bob\\bob.data"));
+            Assert.Equal("chair", File.ReadAllLines("Accounts\\bob\\Objects\\chair.data")[0]);
+            Click(workspace, "timer1_Tick");
+            Click(editor, "timer1_Tick");
+            Click(workspace, "timer1_Tick");
+            Assert.Equal(new[] { "Успешно!" }, boxes);
+            Assert.Equal(new object[] { "chair" }, ((ListBox)workspace.Controls.Find("listBox1", true)[0]).Items.Cast<object>());
+        }
+
+        [Fact]
         public void wrong_password_or_a_taken_login_leaves_the_account_untouched()
         {
             Register("bob", "secret", "word", "owner");

@@ -45,6 +45,11 @@ namespace WindowsFormsApplication2.Tests
             Assert.Equal(new[] { "Предупреждение!" }, boxes);
             Assert.Equal(record, File.ReadAllLines("Accounts\\bob\\Objects\\chair.data"));
             Assert.Single(File.ReadAllLines("Accounts\\bob\\log.data"));
+
+            Add("button1_Click", "Chair", "", "", "");
+
+            Assert.Equal(new[] { "Предупреждение!", "Предупреждение!" }, boxes);
+            Assert.False(File.Exists("Accounts\\bob\\Objects\\Chair.data"));
         }
 
         [Fact]
@@ -59,6 +64,11 @@ namespace WindowsFormsApplication2.Tests
 
             Assert.Equal(new[] { "Предупреждение!" }, boxes);
             Assert.Equal("7", File.ReadAllLines("Accounts\\bob\\Person\\Objects\\Ivan.data")[1]);
+
+            Add("button2_Click", "ivan", "", "", "");
+
+            Assert.Equal(new[] { "Предупреждение!", "Предупреждение!" }, boxes);
+            Assert.False(File.Exists("Accounts\\bob\\Person\\Objects\\ivan.data"));
         }
 
         [Fact]

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -36,6 +38,24 @@ namespace WindowsFormsApplication2.Tests
             Assert.Equal(new[] { "+", DateTime.Now.ToString("dd.MM.yyyy") }, new[] { File.ReadAllLines("bug_message_counter.data")[0], File.ReadAllLines("bug_message_counter.data")[1].Substring(0, 10) });
         }
 
+        [Fact]
+        public void bug_report_is_sent_once_however_often_send_is_clicked()
+        {
+            bug_report_form f = OpenBugReport("user@example.org", message);
+            Button send = (Button)f.Controls.Find("button1", true)[0];
+
+            send.PerformClick();
+            send.PerformClick();
+            for (int i = 0; i < 300 && (i < 40 || !send.Enabled || !boxes.Contains("Уведомление")); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+
+            Assert.Equal(2, Mail().Length);
+            Assert.Equal("+", File.ReadAllLines("bug_message_counter.data")[0]);
+        }
+
         [Theory]
         [InlineData("+++", "user@example.org", message)]
         [InlineData("", "user@example.org", "Не работает")]
@@ -53,10 +73,20 @@ namespace WindowsFormsApplication2.Tests
             Assert.Empty(Mail());
         }
 
+        // A report that can't be sent (here: the server's certificate is refused) is dropped; the form stays open
+        static void ClickWithMail(Form f, string handler, bool send_fails)
+        {
+            if (send_fails)
+                ServicePointManager.ServerCertificateValidationCallback = delegate { return false; };
+            try { Click(f, handler); }
+            finally { ServicePointManager.ServerCertificateValidationCallback = null; }
+        }
+
         [Theory]
-        [InlineData("true", 1)]
-        [InlineData("false", 0)]
-        public void failed_add_is_reported_only_with_statistics_on(string checks, int reports)
+        [InlineData("true", 1, false)]
+        [InlineData("false", 0, false)]
+        [InlineData("true", 0, true)]
+        public void failed_add_is_reported_only_with_statistics_on(string checks, int reports, bool send_fails)
         {
             Register("bob", "secret", "word", "owner");
             Click(LogIn("bob", "secret"), "button1_Click");
@@ -65,9 +95,10 @@ namespace WindowsFormsApplication2.Tests
             add_form f = Open<add_form>();
             Set(f, "name_box", "chair");
 
-            Click(f, "button2_Click");
+            ClickWithMail(f, "button2_Click", send_fails);
 
             Assert.Contains("Ошибка", boxes);
+            Assert.Same(f, Open<add_form>());
             string[] mail = Mail();
             Assert.Equal(reports, mail.Length);
             if (reports == 1)
@@ -79,9 +110,10 @@ namespace WindowsFormsApplication2.Tests
         }
 
         [Theory]
-        [InlineData("true", 1)]
-        [InlineData("false", 0)]
-        public void failed_account_edit_without_password_is_reported_only_with_statistics_on(string checks, int reports)
+        [InlineData("", "true", 1, false)]
+        [InlineData("", "false", 0, false)]
+        [InlineData("fresh", "true", 0, true)]
+        public void failed_account_edit_is_reported_only_with_statistics_on(string pass, string checks, int reports, bool send_fails)
         {
             Register("bob", "secret", "word", "owner");
             Click(LogIn("bob", "secret"), "button3_Click");
@@ -91,9 +123,11 @@ namespace WindowsFormsApplication2.Tests
             home_form.checks = checks;
             account_editor_form f = Open<account_editor_form>();
             Set(f, "log_box", "alice");
+            Set(f, "pass_box", pass);
+            Set(f, "pass2_box", pass);
             Set(f, "word_box", "other");
 
-            Click(f, "button1_Click");
+            ClickWithMail(f, "button1_Click", send_fails);
 
             Assert.Contains("Ошибка!", boxes);
             Assert.Equal(reports, Mail().Length);
