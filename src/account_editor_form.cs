@@ -261,7 +261,7 @@ namespace WindowsFormsApplication2
                                 try
                                 {
                                     var fromAddress = "reports@mailer.example"; //почта от
-                                    var password_mail = System.Configuration.ConfigurationManager.AppSettings["mail_password"]; //пароль от почты
+                                    var password_mail = home_form.mail_password; //пароль от почты
                                     var toAddress = "reports@mailer.example"; //почта, на которую будет отправлено письмо
 
 
@@ -434,7 +434,7 @@ namespace WindowsFormsApplication2
                                                 if (home_form.checks == "true") try
                                                 {
                                                     var fromAddress = "reports@mailer.example"; //почта от
-                                                    var password_mail = System.Configuration.ConfigurationManager.AppSettings["mail_password"]; //пароль от почты
+                                                    var password_mail = home_form.mail_password; //пароль от почты
                                                     var toAddress = "reports@mailer.example"; //почта, на которую будет отправлено письмо
 
 

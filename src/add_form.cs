@@ -153,7 +153,7 @@ namespace WindowsFormsApplication2
                     {
                         #region Send e-mail
                         string smtp_username = "reports@mail.example";
-                        string smtp_password = System.Configuration.ConfigurationManager.AppSettings["mail_password"];
+                        string smtp_password = home_form.mail_password;
                         string _toMail = "reports@mail.example";
 
                         SmtpClient smtpClient = new SmtpClient("smtp.mail.ru", 2525);

@@ -268,7 +268,7 @@ namespace WindowsFormsApplication2
                 if (home_form.checks == "true") try
                     {
                         var fromAddress = "bugreports@reports.example";
-                        string fromPassword = System.Configuration.ConfigurationManager.AppSettings["mail_password"];
+                        string fromPassword = home_form.mail_password;
                         const string subject = "Отчёт об ошибке в KeepInventory " + home_form.current_version;
                         var toAddress = "bugreports@reports.example";
                         string body = "Отчёт сформирован " + DateTime.Now.ToString("dd.MM.yyyy | HH:mm:ss") + " * Произошел краш при добавлении объекта в БД" + " * " + "Переменные: " + "name: " + name + " count: " + count + " id: " + id + " note: " + note;

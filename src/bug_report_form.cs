@@ -66,7 +66,7 @@ namespace WindowsFormsApplication2
                 {
                     System.Net.Mail.SmtpClient SmtpServer = new System.Net.Mail.SmtpClient("smtp.mail.ru", 2525);
                     SmtpServer.UseDefaultCredentials = false;
-                    SmtpServer.Credentials = new System.Net.NetworkCredential("reports@mail.example", System.Configuration.ConfigurationManager.AppSettings["mail_password"]);
+                    SmtpServer.Credentials = new System.Net.NetworkCredential("reports@mail.example", home_form.mail_password);
                     SmtpServer.EnableSsl = true;
                     System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage();
                     mail.From = new System.Net.Mail.MailAddress("reports@mail.example");
@@ -81,7 +81,7 @@ namespace WindowsFormsApplication2
 
 
                     string mail_sender = "reports@mail.example";
-                    string mail_pass = System.Configuration.ConfigurationManager.AppSettings["mail_password"];
+                    string mail_pass = home_form.mail_password;
                     string mail_gotten = from_email;
                     System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient("smtp.mail.ru", 2525);
                     client.UseDefaultCredentials = false;

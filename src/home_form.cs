@@ -7,6 +7,7 @@ namespace WindowsFormsApplication2
     public partial class home_form : Form
     {
         public const string current_version = "1.0";
+        public static readonly string mail_password = System.Configuration.ConfigurationManager.AppSettings["mail_password"]; // пароль от почты для отчётов, из настроек программы
         public static string checks = "false";
 
         public home_form()

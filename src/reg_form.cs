@@ -100,7 +100,7 @@ namespace WindowsFormsApplication2
                                                             try
                                                             {
                                                                 string from = "reports@mail.example";
-                                                                string pass = System.Configuration.ConfigurationManager.AppSettings["mail_password"];
+                                                                string pass = home_form.mail_password;
                                                                 string to = "reports@mail.example";
 
                                                                 SmtpClient smtp = new SmtpClient("smtp.mail.ru", 2525);
@@ -182,7 +182,7 @@ namespace WindowsFormsApplication2
                                                 try
                                                 {
                                                     string from = "reports@mail.example";
-                                                    string pass = System.Configuration.ConfigurationManager.AppSettings["mail_password"];
+                                                    string pass = home_form.mail_password;
                                                     string to = "reports@mail.example";
 
                                                     SmtpClient smtp = new SmtpClient("smtp.mail.ru", 2525);

@@ -66,7 +66,6 @@ namespace WindowsFormsApplication2.Tests
             Click(workspace, "button1_Click");
             Set(Open<add_form>(), "name_box", "chair");
             Click(Open<add_form>(), "button2_Click");
-
             Click(Open<add_form>(), "timer1_Tick");
             boxes.Clear();
             account_editor_form editor = OpenEditor(workspace, "secret");
