@@ -43,7 +43,6 @@ namespace WindowsFormsApplication2
 
         private void button1_Click(object sender, EventArgs e) //кнопка редактирования
         {
-            string path1 = "Accounts\\" + account_edit_accept_form.public_login + "\\" + account_edit_accept_form.public_login + ".data", sel_dir1 = "Accounts\\" + account_edit_accept_form.public_login + "\\Objects";
             string login = null;
             string password = null;
             if (log_box.Text != null && pass_box.Text != null)
