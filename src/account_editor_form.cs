@@ -176,10 +176,10 @@ namespace WindowsFormsApplication2
                                 FileStream fs = new FileStream(editor_form.temp + "\\" + path, FileMode.Open);
                                 //читаем атрибуты
                                 StreamReader sr = new StreamReader(fs);
-                                string log, pass, word_key, dop = "";
-                                log = sr.ReadLine();
-                                pass = sr.ReadLine();
-                                word_key = sr.ReadLine();
+                                string old_pass, old_word, owner, dop = "";
+                                old_pass = sr.ReadLine();
+                                old_word = sr.ReadLine();
+                                owner = sr.ReadLine();
                                 dop = sr.ReadLine();
                                 sr.Close();
 
@@ -191,7 +191,7 @@ namespace WindowsFormsApplication2
                                 StreamWriter sw = new StreamWriter(fs2);
                                 sw.WriteLine(password);
                                 sw.WriteLine(word);
-                                sw.WriteLine(word_key);
+                                sw.WriteLine(owner);
                                 sw.Write(dop);
                                 sw.Close();
 
@@ -217,10 +217,10 @@ namespace WindowsFormsApplication2
                                 FileStream fs = new FileStream(editor_form.temp + "\\" + path, FileMode.Open);
                                 //читаем атрибуты
                                 StreamReader sr = new StreamReader(fs);
-                                string log, pass, word_key;
-                                log = sr.ReadLine();
-                                pass = sr.ReadLine();
-                                word_key = sr.ReadLine();
+                                string old_pass, old_word, owner;
+                                old_pass = sr.ReadLine();
+                                old_word = sr.ReadLine();
+                                owner = sr.ReadLine();
                                 sr.Close();
 
                                 File.Delete(editor_form.temp + "\\" + path);
@@ -230,7 +230,7 @@ namespace WindowsFormsApplication2
                                 StreamWriter sw = new StreamWriter(fs2);
                                 sw.WriteLine(password);
                                 sw.WriteLine(word);
-                                sw.Write(word_key);
+                                sw.Write(owner);
                                 sw.Close();
 
                                 //переносим папку с аккаунтом под новый логин вместе с новыми данными
@@ -351,10 +351,10 @@ namespace WindowsFormsApplication2
                                                     FileStream fs = new FileStream(editor_form.temp + "\\" + path, FileMode.Open);
                                                     //читаем атрибуты
                                                     StreamReader sr = new StreamReader(fs);
-                                                    string log, pass, word_key, dop = "";
-                                                    log = sr.ReadLine();
-                                                    pass = sr.ReadLine();
-                                                    word_key = sr.ReadLine();
+                                                    string old_pass, old_word, owner, dop = "";
+                                                    old_pass = sr.ReadLine();
+                                                    old_word = sr.ReadLine();
+                                                    owner = sr.ReadLine();
                                                     dop = sr.ReadLine();
                                                     sr.Close();
 
@@ -366,7 +366,7 @@ namespace WindowsFormsApplication2
                                                     StreamWriter sw = new StreamWriter(fs2);
                                                     sw.WriteLine(password);
                                                     sw.WriteLine(word);
-                                                    sw.WriteLine(word_key);
+                                                    sw.WriteLine(owner);
                                                     sw.Write(dop);
                                                     sw.Close();
 
@@ -392,10 +392,10 @@ namespace WindowsFormsApplication2
                                                     FileStream fs = new FileStream(editor_form.temp + "\\" + path, FileMode.Open);
                                                     //читаем атрибуты
                                                     StreamReader sr = new StreamReader(fs);
-                                                    string log, pass, word_key;
-                                                    log = sr.ReadLine();
-                                                    pass = sr.ReadLine();
-                                                    word_key = sr.ReadLine();
+                                                    string old_pass, old_word, owner;
+                                                    old_pass = sr.ReadLine();
+                                                    old_word = sr.ReadLine();
+                                                    owner = sr.ReadLine();
                                                     sr.Close();
 
                                                     File.Delete(editor_form.temp + "\\" + path);
@@ -405,7 +405,7 @@ namespace WindowsFormsApplication2
                                                     StreamWriter sw = new StreamWriter(fs2);
                                                     sw.WriteLine(password);
                                                     sw.WriteLine(word);
-                                                    sw.Write(word_key);
+                                                    sw.Write(owner);
                                                     sw.Close();
 
                                                     //переносим папку с аккаунтом под новый логин вместе с новыми данными

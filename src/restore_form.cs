@@ -77,30 +77,30 @@ namespace WindowsFormsApplication2
                         {
                             if (pass == pass2)
                             {
-                                string old_pass, login_usr, word;
-                                string link = null;
+                                string old_pass, word, owner;
+                                string dop = null;
                                 FileStream fsd = new FileStream("Accounts\\" + log_form.public_login + "\\" + log_form.public_login + ".data", FileMode.Open);
                                 StreamReader sd = new StreamReader(fsd);
                                 old_pass = sd.ReadLine();
-                                login_usr = sd.ReadLine();
                                 word = sd.ReadLine();
-                                link = sd.ReadLine();
+                                owner = sd.ReadLine();
+                                dop = sd.ReadLine();
                                 sd.Close();
                                 File.Delete("Accounts\\" + log_form.public_login + "\\" + log_form.public_login + ".data");
                                 FileStream fs = new FileStream("Accounts\\" + log_form.public_login + "\\" + log_form.public_login + ".data", FileMode.Create);
                                 StreamWriter f = new StreamWriter(fs);
-                                if (link != null)
+                                if (dop != null)
                                 {
                                     f.WriteLine(pass);
-                                    f.WriteLine(login_usr);
                                     f.WriteLine(word);
-                                    f.Write(link);
+                                    f.WriteLine(owner);
+                                    f.Write(dop);
                                 }
                                 else
                                 {
                                     f.WriteLine(pass);
-                                    f.WriteLine(login_usr);
-                                    f.Write(word);
+                                    f.WriteLine(word);
+                                    f.Write(owner);
                                 }
                                 f.Close();
                                 MessageBox.Show("Пароль успешно изменён!", "Уведомление", MessageBoxButtons.OK, MessageBoxIcon.Information);
