@@ -52,31 +52,31 @@ namespace WindowsFormsApplication2
                     count_public = count;
                     id_public = id;
                     note_public = note;
-                    string sps = "null";
+                    string name_free = "null";
                     int l = name.Length, l1 = count.Length, l2 = id.Length, l4 = note.Length;
                     if (l < 50 && !name.Contains("\"") && l1 < 50 && !count.Contains("\"") && l2 < 50 && !id.Contains("\"") && l4 < 50 && !note.Contains("\"") && !name.Contains("|") && !count.Contains("|") && !id.Contains("|") && !note.Contains("|") && !name.Contains(">") && !count.Contains(">") && !id.Contains(">") && !note.Contains(">") && !name.Contains("<") && !count.Contains("<") && !id.Contains("<") && !note.Contains("<") && !name.Contains("?") && !count.Contains("?") && !id.Contains("?") && !note.Contains("?") && !name.Contains("*") && !count.Contains("*") && !id.Contains("*") && !note.Contains("*") && !name.Contains(":") && !count.Contains(":") && !id.Contains(":") && !note.Contains(":") && !name.Contains(@"\") && !count.Contains(@"\") && !id.Contains(@"\") && !note.Contains(@"\") && !name.Contains("/"))
                     {
                         string[] files = Directory.GetFiles("Accounts\\" + log_form.public_login + "\\" + "Objects"); int kol = files.Length;
                         if (kol == 0)
                         {
-                            sps = "true";
+                            name_free = "true";
                         }
-                        if (sps == "null")
-                            for (int i = 0; i < kol && sps != "false"; i++)
+                        if (name_free == "null")
+                            for (int i = 0; i < kol && name_free != "false"; i++)
                             {
 
                                 if (Path.GetFileName(files[i]).ToLower() == (name + ".data").ToLower())
                                 {
-                                    sps = "false";
+                                    name_free = "false";
                                 }
                                 else
                                 {
-                                    sps = "true";
+                                    name_free = "true";
                                 }
                             }
-                        if (sps == "true")
+                        if (name_free == "true")
                         {
-                            sps = "null";
+                            name_free = "null";
                             Directory.CreateDirectory("Accounts\\" + log_form.public_login + "\\Objects");
                             FileStream fs = new FileStream("Accounts\\" + log_form.public_login + "\\" + "Objects\\" + name_box.Text + ".data", FileMode.Append);
                             StreamWriter f = new StreamWriter(fs);
@@ -119,9 +119,9 @@ namespace WindowsFormsApplication2
                             button1.Enabled = false;
                             timer1.Enabled = true;
                         }
-                        if (sps == "false")
+                        if (name_free == "false")
                         {
-                            sps = "null";
+                            name_free = "null";
                             MessageBox.Show("Объект с таким названием уже существует!", "Предупреждение!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
 

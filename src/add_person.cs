@@ -93,7 +93,7 @@ namespace WindowsFormsApplication2
                     count_public = count;
                     id_public = id;
                     note_public = note;
-                    String quit = "null";
+                    String name_free = "null";
 
                     int nm = name.Length; // Проверка на длинны пунктов
                     int c = count.Length;
@@ -139,30 +139,30 @@ namespace WindowsFormsApplication2
                         && name.Contains("/") == false
                         ){
                     string[] person = Directory.GetFiles("Accounts\\" + log_form.public_login + "\\Person\\Objects");
-                    int be = person.Length;
+                    int kol = person.Length;
                     // An empty Objects folder skips the scan and goes straight to saving. GetFiles
                     // throws if the folder is absent, which lands in the catch below.
-                    if (be == 0) quit = "true";
+                    if (kol == 0) name_free = "true";
 
 
-                    // Scan stops at the first file named name + ".data" and leaves quit "false".
-                    // Any other file sets quit "true", so one mismatch is enough to allow saving
+                    // Scan stops at the first file named name + ".data" and leaves name_free "false".
+                    // Any other file sets name_free "true", so one mismatch is enough to allow saving
                     // when no match exists. The comparison ignores letter case, as Windows file
                     // names do, so "ivan" is refused when "Ivan" exists.
-                    if (quit == "null") for (int a = 0; a < be && quit != "false"; a++)
+                    if (name_free == "null") for (int a = 0; a < kol && name_free != "false"; a++)
                         {
                             if (Path.GetFileName(person[a]).ToLower() == (name + ".data").ToLower())
                             {
-                                quit = "false";
+                                name_free = "false";
                             }
                             else
                             {
-                                quit = "true"; 
+                                name_free = "true"; 
                             }
                         }
-                        if (quit == "true")
+                        if (name_free == "true")
                         {   
-                            quit = "null";
+                            name_free = "null";
                             // This creates Accounts\<login>\Objects, not the Person\Objects folder
                             // the record is written to.
                             Directory.CreateDirectory("Accounts\\" + log_form.public_login + "\\Objects");
@@ -225,9 +225,9 @@ namespace WindowsFormsApplication2
                             button1.Enabled = false;
                             timer1.Enabled = true;
                         }
-                        if (quit == "false")
+                        if (name_free == "false")
                         {
-                            quit = "null";
+                            name_free = "null";
                             MessageBox.Show("Объект с таким названием уже существует!", "Предупреждение!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
                     }
